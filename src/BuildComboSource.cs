@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BaseTools;
 using System;
 
 namespace InfoCenter {
@@ -28,18 +27,18 @@ namespace InfoCenter {
             string nameList,
             string select) {
             List<BBCSharp.NameId> source = new List<BBCSharp.NameId>();
-            // The greedy group runs to the last "from" in the text, so a subquery or later "from"
-            // widens the captured column list. If nothing matches, the result is an empty list.
+            // The lazy group stops at the first "from", so a subquery later on does not widen
+            // the captured column list. If nothing matches, the result is an empty list.
             System.Text.RegularExpressions.Regex reg =
                 new System.Text.RegularExpressions.Regex(
-                    @"select\s+(.+)\s+from",
+                    @"select\s+(.+?)\s+from",
                     System.Text.RegularExpressions.RegexOptions.IgnoreCase
                 );
             System.Text.RegularExpressions.Match match = reg.Match(select);
             if (match.Success && match.Groups.Count == 2) {
                 string[] names = nameList.Split(',');
                 int i = 0;
-                foreach (string fieldName in match.Groups[1].Value.Split(',')) {
+                foreach (string fieldName in System.Text.RegularExpressions.Regex.Split(match.Groups[1].Value.Trim(), @"\s*,\s*")) {
                     if (fieldName.ToLower() != "id" &&
                         !fieldName.ToLower().EndsWith(".id")) {
                         if (i < names.Length) {

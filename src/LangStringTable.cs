@@ -21,9 +21,8 @@ namespace InfoCenter
         {
             get { return language; }
             set { language = value;
-            // For "eng" the path becomes the lower-cased executable path with ".exe" replaced by
-            // ".eng".
-            path = Application.ExecutablePath.ToLower().Replace(".exe", "." + language);
+            // For "eng" the path becomes the executable path with ".exe" replaced by ".eng".
+            path = Path.ChangeExtension(Application.ExecutablePath, "." + language);
             Load();
              }
         }

@@ -126,7 +126,7 @@ namespace InfoCenter {
 				if (kwFltr.Length > 0) {
 					const RegexOptions regexOptions = RegexOptions.IgnoreCase;
 					Regex pattern = new Regex(@"\s(and|not|or|xor|\(|\))\s", regexOptions);
-					foreach (string s in Regex.Split(kwFltr, @"\s+(and|not|or|xor|\(|\))\s+", regexOptions)) {
+					foreach (string s in Regex.Split(kwFltr, @"\s*\b(?:and|not|or|xor)\b\s*|\s*[()]\s*", regexOptions)) {
 						if (s.Length > 0 && !pattern.IsMatch(s)) {
 							kwFltr = Regex.Replace(kwFltr, s,
 								String.Format(" id in (select nid from keywordnotemap where kid={0}) ", kwIdHash[s]));

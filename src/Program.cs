@@ -32,18 +32,18 @@ namespace InfoCenter
         public static DbOperationsOleDb DbOp { get { return dbOp; } }
         public static string Database { get { return database; } }
         /// <summary>
-        /// Closes any current connection before opening the new one; on failure the previous path
-        /// stays in Database while DbOp already holds the unconnected object.
+        /// Opens the new database before closing the current one; on failure the current one
+        /// stays in use.
         /// </summary>
         public static void ReConnect(string dbPath)
         {
-            if (dbOp != null)
-                dbOp.Disconnect();
-
-            dbOp = new DbOperationsOleDb(DbOperationsOleDb.BuildConnectionString(dbPath));
-            if (!dbOp.IsConnected)
+            DbOperationsOleDb newDbOp = new DbOperationsOleDb(DbOperationsOleDb.BuildConnectionString(dbPath));
+            if (!newDbOp.IsConnected)
                 throw new Exception("Can not open " + dbPath);
 
+            if (dbOp != null)
+                dbOp.Disconnect();
+            dbOp = newDbOp;
             database = dbPath;
         }
         public static SqlBuilder SqlBuilder { get { return sqlBuilder; } }

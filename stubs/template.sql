@@ -1,0 +1,3 @@
+create table notes (id integer primary key, title text, text text, date_created datetime, date_modified datetime);
+create table keywords (id integer primary key, name text);
+create table keywordnotemap (nid integer, kid integer);

@@ -25,9 +25,10 @@ namespace InfoCenter {
 			this.exit = new System.Windows.Forms.ToolStripMenuItem();
 			this.notesMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.listNotes = new System.Windows.Forms.ToolStripMenuItem();
-			this.searchBox = new System.Windows.Forms.ToolStripTextBox();
-			this.searchKeywords = new System.Windows.Forms.ToolStripMenuItem();
-			this.searchText = new System.Windows.Forms.ToolStripMenuItem();
+			this.searchBox = new System.Windows.Forms.TextBox();
+			this.searchKeywords = new System.Windows.Forms.Button();
+			this.searchText = new System.Windows.Forms.Button();
+			this.searchBar = new System.Windows.Forms.Panel();
 			this.openDatabaseDialog = new System.Windows.Forms.OpenFileDialog();
 			this.menu.SuspendLayout();
 			this.SuspendLayout();
@@ -35,8 +36,17 @@ namespace InfoCenter {
 			// menu
 			// 
 			this.menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.fileMenu, this.notesMenu, this.searchBox, this.searchKeywords, this.searchText});
+			this.fileMenu, this.notesMenu});
 			this.menu.Name = "menu";
+			// 
+			// searchBar
+			// 
+			this.searchBar.Controls.Add(this.searchBox);
+			this.searchBar.Controls.Add(this.searchKeywords);
+			this.searchBar.Controls.Add(this.searchText);
+			this.searchBar.Dock = System.Windows.Forms.DockStyle.Top;
+			this.searchBar.Name = "searchBar";
+			this.searchBar.Size = new System.Drawing.Size(1000, 30);
 			// 
 			// fileMenu
 			// 
@@ -73,17 +83,22 @@ namespace InfoCenter {
 			// searchBox
 			// 
 			this.searchBox.Name = "searchBox";
-			this.searchBox.Size = new System.Drawing.Size(160, 23);
+			this.searchBox.Location = new System.Drawing.Point(5, 5);
+			this.searchBox.Size = new System.Drawing.Size(200, 20);
 			// 
 			// searchKeywords
 			// 
 			this.searchKeywords.Name = "searchKeywords";
+			this.searchKeywords.Location = new System.Drawing.Point(210, 3);
+			this.searchKeywords.Size = new System.Drawing.Size(120, 23);
 			this.searchKeywords.Text = "Search &keywords";
 			this.searchKeywords.Click += new System.EventHandler(this.searchKeywords_Click);
 			// 
 			// searchText
 			// 
 			this.searchText.Name = "searchText";
+			this.searchText.Location = new System.Drawing.Point(335, 3);
+			this.searchText.Size = new System.Drawing.Size(120, 23);
 			this.searchText.Text = "Search &titles";
 			this.searchText.Click += new System.EventHandler(this.searchText_Click);
 			// 
@@ -95,6 +110,7 @@ namespace InfoCenter {
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(1000, 700);
+			this.Controls.Add(this.searchBar);
 			this.Controls.Add(this.menu);
 			this.IsMdiContainer = true;
 			this.MainMenuStrip = this.menu;
@@ -113,9 +129,10 @@ namespace InfoCenter {
 		private System.Windows.Forms.ToolStripMenuItem exit;
 		private System.Windows.Forms.ToolStripMenuItem notesMenu;
 		private System.Windows.Forms.ToolStripMenuItem listNotes;
-		private System.Windows.Forms.ToolStripTextBox searchBox;
-		private System.Windows.Forms.ToolStripMenuItem searchKeywords;
-		private System.Windows.Forms.ToolStripMenuItem searchText;
+		private System.Windows.Forms.TextBox searchBox;
+		private System.Windows.Forms.Button searchKeywords;
+		private System.Windows.Forms.Button searchText;
+		private System.Windows.Forms.Panel searchBar;
 		private System.Windows.Forms.OpenFileDialog openDatabaseDialog;
 	}
 }

@@ -11,6 +11,8 @@ namespace BBCSharp {
         readonly DataTable table = new DataTable();
         OleDbConnection connection;
         string select;
+        int[] hiddenColumns = new int[0];
+        string[] columnNames;
 
         public SqlGridOleDb() {
             AllowUserToAddRows = false;
@@ -47,9 +49,8 @@ namespace BBCSharp {
                 return names;
             }
             set {
-                for (int i = 0; value != null && i < value.Length && i < Columns.Count; i++) {
-                    Columns[i].HeaderText = value[i];
-                }
+                columnNames = value;
+                SetUpColumns();
             }
         }
 
@@ -81,19 +82,30 @@ namespace BBCSharp {
         }
 
         public void SetHiddenColumns(params int[] columns) {
-            foreach (int column in columns) {
-                Columns[column].Visible = false;
-            }
+            hiddenColumns = columns;
+            SetUpColumns();
         }
 
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) {
+        /// <summary>
+        /// Hidden columns, headers, sorting and alignment, set again whenever the grid makes its
+        /// columns anew.
+        /// </summary>
+        private void SetUpColumns() {
             foreach (DataGridViewColumn column in Columns) {
+                column.Visible = Array.IndexOf(hiddenColumns, column.Index) < 0;
+                if (columnNames != null && column.Index < columnNames.Length) {
+                    column.HeaderText = columnNames[column.Index];
+                }
                 column.SortMode = Sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 Type type = column.ValueType;
                 if (AutoAlign && type != null && (type.IsPrimitive || type == typeof(decimal) || type == typeof(DateTime))) {
                     column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
             }
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) {
+            SetUpColumns();
             base.OnDataBindingComplete(e);
         }
     }

@@ -106,7 +106,8 @@ namespace InfoCenter {
 				if ((keywordFilterTabs.SelectedIndex == 0 && selectedKeywords.Items.Count == 0) ||
 					(keywordFilterTabs.SelectedIndex == 1 && keywordFilter.Text.Length == 0) ||
 					keywordFilterTabs.SelectedIndex == 2) {
-					if (fullTextSearch.Text.Length == 0 || (!searchInTitle.Checked && !searchInText.Checked)) {
+					if ((fullTextSearch.Text.Length == 0 || (!searchInTitle.Checked && !searchInText.Checked)) &&
+						createdFrom.Value <= firstD && createdTo.Value >= lastD && modifiedFrom.Value <= firstD && modifiedTo.Value >= lastD) {
 						sqlGrid.SetSelect(Program.SqlBuilder["note-list"]);
 						sqlGrid.Refill();
 						return;

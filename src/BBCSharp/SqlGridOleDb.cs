@@ -69,7 +69,7 @@ namespace BBCSharp {
         }
 
         public void Fill() {
-            new OleDbDataAdapter(select, connection).Fill(table);
+            Refill();
             DataSource = table.DefaultView;
         }
 

@@ -43,7 +43,7 @@ namespace InfoCenter
                     table.Clear();
                     while ((s = sr.ReadLine()) != null)
                     {
-                        data = s.Split('=');
+                        data = s.Split(new[] { '=' }, 2);
                         // Each line must hold "key=value"; a line without '=', or a repeated key,
                         // throws and stops loading, leaving the keys read so far.
                         table.Add(data[0].Trim(), data[1].Trim());

@@ -79,10 +79,13 @@ namespace InfoCenter {
 				}
 			}
 			EditNote e1 = new EditNote(mainForm, id);
+			// The editor is modeless, so Saved is read when it closes.
+			e1.FormClosed += delegate {
+				if (e1.Saved && !IsDisposed) {
+					SetFilter();
+				}
+			};
 			e1.Show();
-			if (e1.Saved) {
-				SetFilter();
-			}
 		}
 
 	    private void delete_Click(object sender, EventArgs e) {
@@ -126,13 +129,22 @@ namespace InfoCenter {
 				}
 				if (kwFltr.Length > 0) {
 					const RegexOptions regexOptions = RegexOptions.IgnoreCase;
-					Regex pattern = new Regex(@"\s(and|not|or|xor|\(|\))\s", regexOptions);
-					foreach (string s in Regex.Split(kwFltr, @"\s*\b(?:and|not|or|xor)\b\s*|\s*[()]\s*", regexOptions)) {
+					Regex pattern = new Regex(@"^\s*(and|not|or|xor|\(|\))\s*$", regexOptions);
+					// The operators are captured, so the expression is rebuilt piece by piece and a
+					// keyword is replaced only where it stands, never inside another word or the SQL.
+					StringBuilder expr = new StringBuilder();
+					foreach (string s in Regex.Split(kwFltr, @"(\s*\b(?:and|not|or|xor)\b\s*|\s*[()]\s*)", regexOptions)) {
 						if (s.Length > 0 && !pattern.IsMatch(s)) {
-							kwFltr = Regex.Replace(kwFltr, s,
-								String.Format(" id in (select nid from keywordnotemap where kid={0}) ", kwIdHash[s]));
+							if (!kwIdHash.ContainsKey(s)) {
+								Messages.GetInstance().Error(string.Format("{0}: {1}", Program.Lang["Unknown keyword"], s));
+								return;
+							}
+							expr.AppendFormat(" id in (select nid from keywordnotemap where kid={0}) ", kwIdHash[s]);
+						} else {
+							expr.Append(s);
 						}
 					}
+					kwFltr = string.Format("({0})", expr);
 				}
 				if (createdFrom.Value > firstD) {
 					kwFltr = string.Format("{0} {1} date_created>=#{2}#", kwFltr,
@@ -152,13 +164,17 @@ namespace InfoCenter {
 				}
 				if (fullTextSearch.Text.Length > 0) {
 					string searchText = fullTextSearch.Text.Replace("'", "''");
+					// With both boxes checked, a match in the title or in the text is enough.
+					string textFltr = "";
 					if (searchInTitle.Checked) {
-						kwFltr = string.Format("{0} {1} [title] like '%{2}%'", kwFltr,
-							kwFltr.Length == 0 ? "" : "and", searchText);
+						textFltr = string.Format("[title] like '%{0}%'", searchText);
 					}
 					if (searchInText.Checked) {
-						kwFltr = string.Format("{0} {1} [text] like '%{2}%'", kwFltr,
-							kwFltr.Length == 0 ? "" : "and", searchText);
+						textFltr = string.Format("{0} {1} [text] like '%{2}%'", textFltr,
+							textFltr.Length == 0 ? "" : "or", searchText);
+					}
+					if (textFltr.Length > 0) {
+						kwFltr = string.Format("{0} {1} ({2})", kwFltr, kwFltr.Length == 0 ? "" : "and", textFltr);
 					}
 				}
 				sqlGrid.SetSelect(string.Format("{0} where {1}", Program.SqlBuilder["note-list"], kwFltr));

@@ -92,6 +92,29 @@ namespace InfoCenter.Tests {
             Find<TextBox>(list, "keywordFilter").Text = "( home OR travel ) AND work";
             Click(list, "apply");
             Assert.Equal("Garden, Meeting notes", Titles(list));
+            Find<TextBox>(list, "keywordFilter").Text = "work OR travel";
+            Find<DateTimePicker>(list, "createdFrom").Value = new DateTime(2026, 1, 1);
+            Click(list, "apply");
+            Assert.Equal("Garden, Meeting notes", Titles(list));
+            Find<TextBox>(list, "keywordFilter").Text = "work OR nosuch";
+            AppFixture.Answer(DialogResult.OK);
+            Click(list, "apply");
+            Assert.Equal("Garden, Meeting notes", Titles(list));
+        }
+
+        [Fact]
+        public void KeywordInsideAnotherKeywordIsReplacedWhereItStands() {
+            Program.DbOp.Execute("insert into keywords (id, name) values (9, 'me')");
+            Program.DbOp.Execute("insert into keywordnotemap values (2, 9)");
+            try {
+                ListNotes list = OpenList();
+                Find<TextBox>(list, "keywordFilter").Text = "me OR home";
+                Click(list, "apply");
+                Assert.Equal("Garden, Project plan, Shopping list", Titles(list));
+            } finally {
+                Program.DbOp.Execute("delete from keywords where id=9");
+                Program.DbOp.Execute("delete from keywordnotemap where kid=9");
+            }
         }
 
         [Fact]
@@ -107,6 +130,9 @@ namespace InfoCenter.Tests {
             Assert.Equal("", Titles(list));
             Find<CheckBox>(list, "searchInTitle").Checked = false;
             Find<CheckBox>(list, "searchInText").Checked = true;
+            Click(list, "apply");
+            Assert.Equal("Trip to Rome", Titles(list));
+            Find<CheckBox>(list, "searchInTitle").Checked = true;
             Click(list, "apply");
             Assert.Equal("Trip to Rome", Titles(list));
         }
@@ -186,8 +212,8 @@ namespace InfoCenter.Tests {
             List<NameId> keywords = BuildComboSource.NameIdList(Program.SqlBuilder["keywords-name-id"]);
             Assert.Equal("home", keywords[0].Name);
             Assert.Equal(Program.DbOp.QueryElement("select id from keywords where name='home'", ""), keywords[0].Id);
-            List<NameId> columns = BuildComboSource.NameIdList("Id,Title,Created",
-                "select id, title, date_created from notes where id in (select nid from keywordnotemap)");
+            List<NameId> columns = BuildComboSource.NameIdList("Title,Id,Created",
+                "select title, id, date_created from notes where id in (select nid from keywordnotemap)");
             Assert.Equal("Title title Created date_created", string.Join(" ", columns.ConvertAll(c => c.Name + " " + c.Id).ToArray()));
         }
     }

@@ -11,7 +11,7 @@ namespace InfoCenter {
             }
             List<BBCSharp.NameId> source = new List<BBCSharp.NameId>();
             foreach (Dictionary<string, string> rec
-                     in ((BBCSharp.DbOperations)Program.DbOp).Query(select)) {
+                     in Program.DbOp.Query(select)) {
                 // Each record must hold both keys, or the dictionary indexer throws.
                 source.Add(new BBCSharp.NameId(rec[name], rec[id]));
             }

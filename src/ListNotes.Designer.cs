@@ -28,7 +28,7 @@ namespace InfoCenter {
 			this.createdFrom = new System.Windows.Forms.DateTimePicker();
 			this.label9 = new System.Windows.Forms.Label();
 			this.keywordCombo = new BBCSharp.AutoCompleteComboBox();
-			this.labelEmployee = new System.Windows.Forms.Label();
+			this.keywordLabel = new System.Windows.Forms.Label();
 			this.createdTo = new System.Windows.Forms.DateTimePicker();
 			this.delete = new System.Windows.Forms.Button();
 			this.print = new System.Windows.Forms.Button();
@@ -105,10 +105,10 @@ namespace InfoCenter {
 			this.keywordCombo.LimitToList = true;
 			this.keywordCombo.Name = "keywordCombo";
 			// 
-			// labelEmployee
+			// keywordLabel
 			// 
-			resources.ApplyResources(this.labelEmployee, "labelEmployee");
-			this.labelEmployee.Name = "labelEmployee";
+			resources.ApplyResources(this.keywordLabel, "keywordLabel");
+			this.keywordLabel.Name = "keywordLabel";
 			// 
 			// createdTo
 			// 
@@ -257,7 +257,7 @@ namespace InfoCenter {
 			this.advancedPage.Controls.Add(this.keywordFilter);
 			this.advancedPage.Controls.Add(this.label2);
 			this.advancedPage.Controls.Add(this.keywordCombo);
-			this.advancedPage.Controls.Add(this.labelEmployee);
+			this.advancedPage.Controls.Add(this.keywordLabel);
 			resources.ApplyResources(this.advancedPage, "advancedPage");
 			this.advancedPage.Name = "advancedPage";
 			this.advancedPage.UseVisualStyleBackColor = true;
@@ -441,7 +441,7 @@ namespace InfoCenter {
 		private System.Windows.Forms.DateTimePicker createdFrom;
 		private System.Windows.Forms.Label label9;
 		private BBCSharp.AutoCompleteComboBox keywordCombo;
-		private System.Windows.Forms.Label labelEmployee;
+		private System.Windows.Forms.Label keywordLabel;
 		private System.Windows.Forms.DateTimePicker createdTo;
 		private System.Windows.Forms.Button delete;
 		private BBCSharp.SqlGridOleDb sqlGrid;

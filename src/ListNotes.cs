@@ -78,14 +78,14 @@ namespace InfoCenter {
 					return;
 				}
 			}
-			EditNote e1 = new EditNote(mainForm, id);
+			EditNote editNote = new EditNote(mainForm, id);
 			// The editor is modeless, so Saved is read when it closes.
-			e1.FormClosed += delegate {
-				if (e1.Saved && !IsDisposed) {
+			editNote.FormClosed += delegate {
+				if (editNote.Saved && !IsDisposed) {
 					SetFilter();
 				}
 			};
-			e1.Show();
+			editNote.Show();
 		}
 
 	    private void delete_Click(object sender, EventArgs e) {
@@ -270,8 +270,7 @@ namespace InfoCenter {
 			foreach (DataGridViewRow row in sqlGrid.Rows) {
 				list.Add(row.Cells["id"].Value.ToString());
 			}
-			ViewNote frm1 = new ViewNote(mainForm, id, list);
-			frm1.Show();
+			new ViewNote(mainForm, id, list).Show();
 		}
 
 		private void RefreshKws() {

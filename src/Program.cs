@@ -25,7 +25,7 @@ namespace InfoCenter
         /// Per-user folder under the personal documents folder, named after the product and ending
         /// with a separator so file names can be appended directly.
         /// </summary>
-        public static readonly string UserPath = string.Format(@"{0}{1}{2}{1}", System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.DirectorySeparatorChar, Application.ProductName);
+        public static readonly string UserPath = string.Format(@"{0}{1}{2}{1}", Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.DirectorySeparatorChar, Application.ProductName);
 
         public static LangStringTable Lang { get { return lang; } }
         public static Config Conf { get { return conf; } }
@@ -56,7 +56,7 @@ namespace InfoCenter
                     Directory.CreateDirectory(UserPath);
             }
             catch (Exception ex)
-            { System.Windows.Forms.MessageBox.Show(ex.ToString()); }
+            { MessageBox.Show(ex.ToString()); }
 
             // Runs after the folder step even when creating it failed, so the config path may
             // point into a missing folder.
@@ -116,13 +116,13 @@ namespace InfoCenter
             // With no stored language, the installed UI culture's three-letter code is used and
             // the thread UI culture is left unchanged.
             if (Conf["language"] == "")
-                lang = System.Globalization.CultureInfo.InstalledUICulture.ThreeLetterISOLanguageName.ToLower();
+                lang = CultureInfo.InstalledUICulture.ThreeLetterISOLanguageName.ToLower();
             else
             {
                 lang = Conf["language"];
-                if (lang == "hun") System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("hu-HU");
-                else if (lang == "rom") System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ro-RO");
-                else if (lang == "eng") System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+                if (lang == "hun") Thread.CurrentThread.CurrentUICulture = new CultureInfo("hu-HU");
+                else if (lang == "rom") Thread.CurrentThread.CurrentUICulture = new CultureInfo("ro-RO");
+                else if (lang == "eng") Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             }
             Lang.Language = lang;
 
